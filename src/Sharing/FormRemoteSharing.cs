@@ -2,11 +2,12 @@ using Microsoft.VisualBasic.Devices;
 using Newtonsoft.Json;
 using Sunny.UI;
 using QRCoder;
+using System;
 using System.Drawing.Imaging;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
+using Wormhole.Common;
 using Wormhole.Enums;
-using Wormhole.New;
 using Wormhole.Sharing;
 using Wormhole.WsMsgProcess;
 
@@ -18,6 +19,41 @@ namespace Wormhole.Sharing
         /// Static, so every FormRemoteSharing window in the process reads and writes this one flag.
         /// </summary>
         public static bool IsBusy = false;
+
+        public FormRemoteSharing()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the message in place of the remote host's data; safe from any thread.
+        /// </summary>
+        public void CheckNoDataShow(string info)
+        {
+            ShowNoData(new ArgNoData { info = info, isShow = true });
+        }
+
+        /// <summary>
+        /// The remote host is matched: hides the no-data message, closes the waiting dialog and
+        /// shows the host.
+        /// </summary>
+        public void CheckUPC()
+        {
+            ShowNoData(new ArgNoData { info = "", isShow = false });
+            FormWaiting.isHide = true;
+            lblHost.Text = HelperWs_P2PClient.RemoteNickName + " (" + HelperWs_P2PClient.IPS + ")";
+        }
+
+        private void ShowNoData(ArgNoData arg)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<ArgNoData>(ShowNoData), arg);
+                return;
+            }
+            lblNoData.Text = arg.info;
+            lblNoData.Visible = arg.isShow;
+        }
     }
 
     internal class ArgNoData

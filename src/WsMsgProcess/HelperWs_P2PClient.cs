@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Wormhole.Common;
 using Wormhole.Contact;
+using Wormhole.Enums;
 using Wormhole.Lang;
 using Wormhole.Helpers;
 using Wormhole.Sharing;
