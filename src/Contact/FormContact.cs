@@ -1,5 +1,7 @@
+using System;
 using Sunny.UI;
 using Wormhole.Common;
+using Wormhole.Enums;
 using Wormhole.Lang;
 using Wormhole.WsMsgProcess;
 
@@ -16,6 +18,19 @@ namespace Wormhole.Contact
         {
             InitializeComponent();
             Text = Language.GetString("Contact_TitleMyContact");
+            btnSendFile.Text = Language.GetString("Contact_BtnSendFile");
+        }
+
+        /// <summary>
+        /// Asks the server for the contact's connection and waits for its answer; the file transfer
+        /// that follows is not part of this source.
+        /// </summary>
+        private void btnSendFile_Click(object sender, EventArgs e)
+        {
+            HelperWs_P2PClient.CurrrentWorking = P2PWorking.ContactSend;
+            IsBusy = true;
+            HelperWs.GetShareHost(this, txtContact.Text);
+            IsBusy = false;
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using Wormhole.Common;
 using Wormhole.Enums;
+using Wormhole.Lang;
 using Wormhole.Sharing;
 using Wormhole.WsMsgProcess;
 
@@ -23,6 +24,18 @@ namespace Wormhole.Sharing
         public FormRemoteSharing()
         {
             InitializeComponent();
+            btnBrowse.Text = Language.GetString("RemoteShare_BrowseRemote");
+        }
+
+        /// <summary>
+        /// Asks the server for the remote host of the account and waits for its answer.
+        /// </summary>
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            HelperWs_P2PClient.CurrrentWorking = P2PWorking.RemoteSharing;
+            IsBusy = true;
+            HelperWs.GetShareHost(this, txtRemoteAccount.Text);
+            IsBusy = false;
         }
 
         /// <summary>
