@@ -38,12 +38,12 @@ namespace Wormhole.Tests
             HelperWs_P2PClient.ProcessMessage(JsonConvert.DeserializeObject<dynamic>(json));
         }
 
-        private static bool TipShown(string key)
+        internal static bool TipShown(string key)
         {
             return Application.OpenForms.Cast<Form>().Any(f => f.Text == Language.GetString(key));
         }
 
-        private static Control Find(Form form, string name)
+        internal static Control Find(Form form, string name)
         {
             return form.Controls.Find(name, true).Single();
         }

@@ -56,16 +56,11 @@ namespace Wormhole.Tests
         /// </summary>
         private static void Click(Form form, string textBox, string text, string button)
         {
-            form.Controls.Find(textBox, true).Single().Text = text;
+            P2PClientTests.Find(form, textBox).Text = text;
             using (new System.Threading.Timer(_ => FormWaiting.isHide = true, null, 20000, Timeout.Infinite))
             {
-                ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                ((Button)P2PClientTests.Find(form, button)).PerformClick();
             }
-        }
-
-        private static bool TipShown(string key)
-        {
-            return Application.OpenForms.Cast<Form>().Any(f => f.Text == Language.GetString(key));
         }
 
         [Fact]
@@ -77,7 +72,7 @@ namespace Wormhole.Tests
                 Connect("alice", "Alice");
                 Click(FormLogin.acriveFormRemoteSharing, "txtRemoteAccount", "bob", "btnBrowse");
             }
-            Assert.Equal("Bob (127.0.0.1)", FormLogin.acriveFormRemoteSharing.Controls.Find("lblHost", true).Single().Text);
+            Assert.Equal("Bob (127.0.0.1)", P2PClientTests.Find(FormLogin.acriveFormRemoteSharing, "lblHost").Text);
             Assert.False(FormRemoteSharing.IsBusy);
         }
 
@@ -86,10 +81,10 @@ namespace Wormhole.Tests
         {
             Connect("alice", "Alice");
             Click(FormLogin.acriveFormRemoteSharing, "txtRemoteAccount", "", "btnBrowse");
-            var noData = FormLogin.acriveFormRemoteSharing.Controls.Find("lblNoData", true).Single();
+            var noData = P2PClientTests.Find(FormLogin.acriveFormRemoteSharing, "lblNoData");
             Assert.True(noData.Visible);
             Assert.Equal(Language.GetString("RemoteShare_ConFailed"), noData.Text);
-            Assert.True(TipShown("RemoteShare_ConFailed"));
+            Assert.True(P2PClientTests.TipShown("RemoteShare_ConFailed"));
         }
 
         [Fact]
@@ -97,7 +92,7 @@ namespace Wormhole.Tests
         {
             Connect("alice", "Alice");
             Click(FormLogin.acriveFormContact, "txtContact", "carol", "btnSendFile");
-            Assert.True(TipShown("Contact_NotOnline"));
+            Assert.True(P2PClientTests.TipShown("Contact_NotOnline"));
             Assert.False(FormContact.IsBusy);
         }
 
@@ -107,7 +102,7 @@ namespace Wormhole.Tests
             server.Kill();
             server.WaitForExit();
             Connect("alice", "Alice");
-            Assert.True(TipShown("Login_CantConServer"));
+            Assert.True(P2PClientTests.TipShown("Login_CantConServer"));
             var started = DateTime.Now;
             Click(FormLogin.acriveFormRemoteSharing, "txtRemoteAccount", "bob", "btnBrowse");
             Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(10));
