@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Wormhole.Util;
 
@@ -19,9 +20,9 @@ namespace Wormhole
             var uri = "";
             foreach (var kv in parameters)
             {
-                // Keys and values are joined without URL encoding, so "a"=1 and "b"=2 give
-                // "a=1&b=2".
-                uri += kv.Key + "=" + kv.Value + "&";
+                // Keys and values are URL-encoded and joined, so "a"=1 and "b"="x&y" give
+                // "a=1&b=x%26y".
+                uri += Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value) + "&";
             }
 
             // Drops the trailing "&"; with no parameters the result is empty.

@@ -18,6 +18,9 @@ namespace Wormhole.Tests
             Assert.Equal("uid=alice&uname=", p.GetUri());
             Assert.Equal("{\"uid\":\"alice\",\"uname\":\"\"}", p.GetJson());
             Assert.Equal("", new HttpParameter().GetUri());
+            var encoded = new HttpParameter();
+            encoded.Add("uname", "Bob & Co=1 é");
+            Assert.Equal("uname=Bob%20%26%20Co%3D1%20%C3%A9", encoded.GetUri());
         }
 
         [Fact]
