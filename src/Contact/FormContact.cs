@@ -27,7 +27,7 @@ namespace Wormhole.Contact
         /// </summary>
         private void btnSendFile_Click(object sender, EventArgs e)
         {
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.ContactSend;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.ContactSend;
             IsBusy = true;
             HelperWs.GetShareHost(this, txtContact.Text);
             IsBusy = false;

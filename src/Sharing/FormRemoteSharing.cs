@@ -32,7 +32,7 @@ namespace Wormhole.Sharing
         /// </summary>
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.RemoteSharing;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.RemoteSharing;
             IsBusy = true;
             HelperWs.GetShareHost(this, txtRemoteAccount.Text);
             IsBusy = false;

@@ -22,7 +22,7 @@ namespace Wormhole.WsMsgProcess
         public static string RemoteNickName = "";
         public static string IPS = "";
         public static string Session = "";
-        public static P2PWorking CurrrentWorking = P2PWorking.None;
+        public static P2PWorking CurrentWorking = P2PWorking.None;
 
         /// <summary>
         /// A peer is busy while the sharing or contact window reports busy; receiving a file always
@@ -30,7 +30,7 @@ namespace Wormhole.WsMsgProcess
         /// </summary>
         public static bool IsP2PBusy()
         {
-            switch (CurrrentWorking)
+            switch (CurrentWorking)
             {
                 case P2PWorking.RemoteSharing:
                     return FormRemoteSharing.IsBusy;
@@ -52,7 +52,7 @@ namespace Wormhole.WsMsgProcess
             switch (type)
             {
                 case "P2PConFailed":
-                    switch (CurrrentWorking)
+                    switch (CurrentWorking)
                     {
                         case P2PWorking.RemoteSharing:
                             // The failure is shown twice for remote sharing: as a 2500 ms tip and
@@ -82,7 +82,7 @@ namespace Wormhole.WsMsgProcess
                     Session = ClientID1 + "|" + ClientID2;
                     // Fields are stored before the window is told to continue; other states store
                     // them without notifying any window.
-                    switch (CurrrentWorking)
+                    switch (CurrentWorking)
                     {
                         case P2PWorking.RemoteSharing:
                             FormLogin.acriveFormRemoteSharing.CheckUPC();

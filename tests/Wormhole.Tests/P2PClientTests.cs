@@ -29,7 +29,7 @@ namespace Wormhole.Tests
         public void Dispose()
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.None;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.None;
             FormRemoteSharing.IsBusy = FormContact.IsBusy = false;
         }
 
@@ -52,15 +52,15 @@ namespace Wormhole.Tests
         public void IsP2PBusy_FollowsTheWindowOfTheCurrentWork()
         {
             FormRemoteSharing.IsBusy = true;
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.RemoteSharing;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.RemoteSharing;
             Assert.True(HelperWs_P2PClient.IsP2PBusy());
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.ContactSend;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.ContactSend;
             Assert.False(HelperWs_P2PClient.IsP2PBusy());
             FormContact.IsBusy = true;
             Assert.True(HelperWs_P2PClient.IsP2PBusy());
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.None;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.None;
             Assert.False(HelperWs_P2PClient.IsP2PBusy());
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.ReceivingFile;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.ReceivingFile;
             FormRemoteSharing.IsBusy = FormContact.IsBusy = false;
             Assert.True(HelperWs_P2PClient.IsP2PBusy());
         }
@@ -68,7 +68,7 @@ namespace Wormhole.Tests
         [Fact]
         public void ConFailed_WhileRemoteSharing_ShowsTipAndMessageInWindow()
         {
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.RemoteSharing;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.RemoteSharing;
             Process("{\"Type\":\"P2PConFailed\"}");
             var noData = Find(FormLogin.acriveFormRemoteSharing, "lblNoData");
             Assert.Equal(Language.GetString("RemoteShare_ConFailed"), noData.Text);
@@ -82,7 +82,7 @@ namespace Wormhole.Tests
         [InlineData(P2PWorking.None, "RemoteShare_ConFailed")]
         public void ConFailed_OtherwiseShowsTipOnly(P2PWorking working, string key)
         {
-            HelperWs_P2PClient.CurrrentWorking = working;
+            HelperWs_P2PClient.CurrentWorking = working;
             Process("{\"Type\":\"P2PConFailed\"}");
             Assert.True(TipShown(key));
             Assert.False(Find(FormLogin.acriveFormRemoteSharing, "lblNoData").Visible);
@@ -95,7 +95,7 @@ namespace Wormhole.Tests
         [Fact]
         public void Matched_WhileRemoteSharing_ShowsHostAndHidesMessage()
         {
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.RemoteSharing;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.RemoteSharing;
             FormLogin.acriveFormRemoteSharing.CheckNoDataShow("old");
             Process(Matched);
             Assert.Equal(new[] { "alice", "bob", "a1", "b2", "Bob", "127.0.0.1", "a1|b2" },
@@ -109,7 +109,7 @@ namespace Wormhole.Tests
         [Fact]
         public void Matched_WhileContactSend_ShowsPeerInContactWindow()
         {
-            HelperWs_P2PClient.CurrrentWorking = P2PWorking.ContactSend;
+            HelperWs_P2PClient.CurrentWorking = P2PWorking.ContactSend;
             Process(Matched);
             Assert.Equal("Bob (127.0.0.1)", Find(FormLogin.acriveFormContact, "lblPeer").Text);
             Assert.Equal("", Find(FormLogin.acriveFormRemoteSharing, "lblHost").Text);
