@@ -8,7 +8,7 @@ namespace Wormhole
     /// </summary>
     class FormLogin
     {
-        public static FormRemoteSharing acriveFormRemoteSharing;
-        public static FormContact acriveFormContact;
+        public static FormRemoteSharing activeFormRemoteSharing;
+        public static FormContact activeFormContact;
     }
 }

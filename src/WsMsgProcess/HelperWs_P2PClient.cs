@@ -58,7 +58,7 @@ namespace Wormhole.WsMsgProcess
                             // The failure is shown twice for remote sharing: as a 2500 ms tip and
                             // inside the sharing window itself.
                             HelperUI.ShowWarningTip(Language.GetString("RemoteShare_ConFailed"),2500);
-                            FormLogin.acriveFormRemoteSharing.CheckNoDataShow(Language.GetString("RemoteShare_ConFailed"));
+                            FormLogin.activeFormRemoteSharing.CheckNoDataShow(Language.GetString("RemoteShare_ConFailed"));
                             break;
                         case P2PWorking.ContactSend:
                             HelperUI.ShowWarningTip(Language.GetString("Contact_NotOnline"),2500);
@@ -85,10 +85,10 @@ namespace Wormhole.WsMsgProcess
                     switch (CurrentWorking)
                     {
                         case P2PWorking.RemoteSharing:
-                            FormLogin.acriveFormRemoteSharing.CheckUPC();
+                            FormLogin.activeFormRemoteSharing.CheckUPC();
                             break;
                         case P2PWorking.ContactSend:
-                            FormLogin.acriveFormContact.CheckUPC();
+                            FormLogin.activeFormContact.CheckUPC();
                             break;
                     }
                     break;

@@ -19,10 +19,10 @@ namespace Wormhole.Tests
     {
         public P2PClientTests()
         {
-            FormLogin.acriveFormRemoteSharing = new FormRemoteSharing();
-            FormLogin.acriveFormContact = new FormContact();
-            FormLogin.acriveFormRemoteSharing.Show();
-            FormLogin.acriveFormContact.Show();
+            FormLogin.activeFormRemoteSharing = new FormRemoteSharing();
+            FormLogin.activeFormContact = new FormContact();
+            FormLogin.activeFormRemoteSharing.Show();
+            FormLogin.activeFormContact.Show();
             FormWaiting.isHide = false;
         }
 
@@ -70,7 +70,7 @@ namespace Wormhole.Tests
         {
             HelperWs_P2PClient.CurrentWorking = P2PWorking.RemoteSharing;
             Process("{\"Type\":\"P2PConFailed\"}");
-            var noData = Find(FormLogin.acriveFormRemoteSharing, "lblNoData");
+            var noData = Find(FormLogin.activeFormRemoteSharing, "lblNoData");
             Assert.Equal(Language.GetString("RemoteShare_ConFailed"), noData.Text);
             Assert.True(noData.Visible);
             Assert.True(TipShown("RemoteShare_ConFailed"));
@@ -85,7 +85,7 @@ namespace Wormhole.Tests
             HelperWs_P2PClient.CurrentWorking = working;
             Process("{\"Type\":\"P2PConFailed\"}");
             Assert.True(TipShown(key));
-            Assert.False(Find(FormLogin.acriveFormRemoteSharing, "lblNoData").Visible);
+            Assert.False(Find(FormLogin.activeFormRemoteSharing, "lblNoData").Visible);
             Assert.True(FormWaiting.isHide);
         }
 
@@ -96,13 +96,13 @@ namespace Wormhole.Tests
         public void Matched_WhileRemoteSharing_ShowsHostAndHidesMessage()
         {
             HelperWs_P2PClient.CurrentWorking = P2PWorking.RemoteSharing;
-            FormLogin.acriveFormRemoteSharing.CheckNoDataShow("old");
+            FormLogin.activeFormRemoteSharing.CheckNoDataShow("old");
             Process(Matched);
             Assert.Equal(new[] { "alice", "bob", "a1", "b2", "Bob", "127.0.0.1", "a1|b2" },
                 new[] { HelperWs_P2PClient.Id_user1, HelperWs_P2PClient.Id_user2, HelperWs_P2PClient.ClientID1,
                     HelperWs_P2PClient.ClientID2, HelperWs_P2PClient.RemoteNickName, HelperWs_P2PClient.IPS, HelperWs_P2PClient.Session });
-            Assert.Equal("Bob (127.0.0.1)", Find(FormLogin.acriveFormRemoteSharing, "lblHost").Text);
-            Assert.False(Find(FormLogin.acriveFormRemoteSharing, "lblNoData").Visible);
+            Assert.Equal("Bob (127.0.0.1)", Find(FormLogin.activeFormRemoteSharing, "lblHost").Text);
+            Assert.False(Find(FormLogin.activeFormRemoteSharing, "lblNoData").Visible);
             Assert.True(FormWaiting.isHide);
         }
 
@@ -111,8 +111,8 @@ namespace Wormhole.Tests
         {
             HelperWs_P2PClient.CurrentWorking = P2PWorking.ContactSend;
             Process(Matched);
-            Assert.Equal("Bob (127.0.0.1)", Find(FormLogin.acriveFormContact, "lblPeer").Text);
-            Assert.Equal("", Find(FormLogin.acriveFormRemoteSharing, "lblHost").Text);
+            Assert.Equal("Bob (127.0.0.1)", Find(FormLogin.activeFormContact, "lblPeer").Text);
+            Assert.Equal("", Find(FormLogin.activeFormRemoteSharing, "lblHost").Text);
             Assert.True(FormWaiting.isHide);
         }
 
@@ -121,7 +121,7 @@ namespace Wormhole.Tests
         {
             Process(Matched.Replace("Bob", "Carol"));
             Assert.Equal("Carol", HelperWs_P2PClient.RemoteNickName);
-            Assert.Equal("", Find(FormLogin.acriveFormContact, "lblPeer").Text);
+            Assert.Equal("", Find(FormLogin.activeFormContact, "lblPeer").Text);
             Assert.False(FormWaiting.isHide);
         }
     }

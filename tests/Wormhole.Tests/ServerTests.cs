@@ -31,10 +31,10 @@ namespace Wormhole.Tests
             server.StandardOutput.ReadLine(); // it says so once it listens
 
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            FormLogin.acriveFormRemoteSharing = new FormRemoteSharing();
-            FormLogin.acriveFormContact = new FormContact();
-            FormLogin.acriveFormRemoteSharing.Show();
-            FormLogin.acriveFormContact.Show();
+            FormLogin.activeFormRemoteSharing = new FormRemoteSharing();
+            FormLogin.activeFormContact = new FormContact();
+            FormLogin.activeFormRemoteSharing.Show();
+            FormLogin.activeFormContact.Show();
         }
 
         public void Dispose()
@@ -70,9 +70,9 @@ namespace Wormhole.Tests
             {
                 Task.Run(() => bob.ConnectAsync(new Uri("ws://localhost:18181/?uid=bob&uname=Bob"), CancellationToken.None)).Wait();
                 Connect("alice", "Alice");
-                Click(FormLogin.acriveFormRemoteSharing, "txtRemoteAccount", "bob", "btnBrowse");
+                Click(FormLogin.activeFormRemoteSharing, "txtRemoteAccount", "bob", "btnBrowse");
             }
-            Assert.Equal("Bob (127.0.0.1)", P2PClientTests.Find(FormLogin.acriveFormRemoteSharing, "lblHost").Text);
+            Assert.Equal("Bob (127.0.0.1)", P2PClientTests.Find(FormLogin.activeFormRemoteSharing, "lblHost").Text);
             Assert.False(FormRemoteSharing.IsBusy);
         }
 
@@ -80,8 +80,8 @@ namespace Wormhole.Tests
         public void Browse_ForNoConnectedHost_ShowsConnectionFailed()
         {
             Connect("alice", "Alice");
-            Click(FormLogin.acriveFormRemoteSharing, "txtRemoteAccount", "", "btnBrowse");
-            var noData = P2PClientTests.Find(FormLogin.acriveFormRemoteSharing, "lblNoData");
+            Click(FormLogin.activeFormRemoteSharing, "txtRemoteAccount", "", "btnBrowse");
+            var noData = P2PClientTests.Find(FormLogin.activeFormRemoteSharing, "lblNoData");
             Assert.True(noData.Visible);
             Assert.Equal(Language.GetString("RemoteShare_ConFailed"), noData.Text);
             Assert.True(P2PClientTests.TipShown("RemoteShare_ConFailed"));
@@ -91,7 +91,7 @@ namespace Wormhole.Tests
         public void SendFile_ToAContactNotOnline_SaysSo()
         {
             Connect("alice", "Alice");
-            Click(FormLogin.acriveFormContact, "txtContact", "carol", "btnSendFile");
+            Click(FormLogin.activeFormContact, "txtContact", "carol", "btnSendFile");
             Assert.True(P2PClientTests.TipShown("Contact_NotOnline"));
             Assert.False(FormContact.IsBusy);
         }
@@ -104,7 +104,7 @@ namespace Wormhole.Tests
             Connect("alice", "Alice");
             Assert.True(P2PClientTests.TipShown("Login_CantConServer"));
             var started = DateTime.Now;
-            Click(FormLogin.acriveFormRemoteSharing, "txtRemoteAccount", "bob", "btnBrowse");
+            Click(FormLogin.activeFormRemoteSharing, "txtRemoteAccount", "bob", "btnBrowse");
             Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(10));
         }
     }
