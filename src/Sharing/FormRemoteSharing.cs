@@ -73,9 +73,5 @@ namespace Wormhole.Sharing
     {
         public string info;
         public bool isShow;
-
-        public ArgNoData()
-        {
-        }
     }
 }
