@@ -36,7 +36,7 @@ namespace Wormhole.Transfer
       this.info = "";
     }
 
-    public System.Collections.ArrayList TransTargetList = new System.Collections.ArrayList();
+    public ArrayList TransTargetList = new ArrayList();
     public String RemotePathRoot = "";
   }
 }
